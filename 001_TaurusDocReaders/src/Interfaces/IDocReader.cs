@@ -1,0 +1,11 @@
+namespace Taurus.DocReaders.Interfaces
+{
+    public interface IDocReader
+    {
+        void Initialize();
+
+        string ReadDocument();
+
+        void Close();
+    }
+}
