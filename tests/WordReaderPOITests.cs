@@ -10,8 +10,8 @@ public class WordReaderPOITests
         WordReaderPOI reader = new WordReaderPOI("sample.doc");
         reader.Initialize();
 
-        string n = Environment.NewLine;
-        Assert.Equal("First section bold end\r" + n + "\r" + n + "\f" + n + "Second section, café ’quoted’\r" + n + "Last line\r" + n,
+        string newLine = Environment.NewLine;
+        Assert.Equal("First section bold end\r" + newLine + "\r" + newLine + "\f" + newLine + "Second section, café ’quoted’\r" + newLine + "Last line\r" + newLine,
             reader.ReadDocument());
     }
 }
